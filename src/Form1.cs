@@ -36,7 +36,7 @@ namespace TELVILIO
         private void Form1_Load(object sender, EventArgs e)
         {
             string currentDirectory= System.IO.Directory.GetCurrentDirectory();
-            string fileName= currentDirectory + "\\certificate.jpg";
+            string fileName= System.IO.Path.Combine(currentDirectory, "certificate.jpg");
             // Nothing is enabled unless the login returns OK and certificate.jpg exists. The
             // designer leaves the menus disabled and the panel hidden.
             if (TELVILIO.My.MyProject.Forms.Login.ShowDialog() == DialogResult.OK && System.IO.File.Exists(fileName))
@@ -434,7 +434,7 @@ namespace TELVILIO
         void showRecord()
         {
             string currentDirectory= System.IO.Directory.GetCurrentDirectory();
-            string fileName= currentDirectory + "\\certificate.jpg";
+            string fileName= System.IO.Path.Combine(currentDirectory, "certificate.jpg");
             if (!System.IO.File.Exists(fileName))
             {
                 Interaction.MsgBox("cetificate.jpg does not exist!", MsgBoxStyle.OkOnly, "TELVILIO certficate[" + currentDirectory + "]");
