@@ -1,0 +1,128 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TELVILIO.Tests
+{
+    /// <summary>
+    /// Drives Form1 as a user does: the login answered by its own buttons, the menu items clicked,
+    /// on the sample input.xls and certificate.jpg in the test's folder.
+    /// </summary>
+    public class Form1Tests : IDisposable
+    {
+        readonly Form1 form = new Form1();
+
+        public Form1Tests()
+        {
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+            My.MyProject.Forms.Login.Dispose();
+        }
+
+        internal static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        void Start(bool ok)
+        {
+            Login login = My.MyProject.Forms.Login;
+            login.Shown += (s, e) => (ok ? login.AcceptButton : login.CancelButton).PerformClick();
+            form.Show();
+        }
+
+        ToolStripItem Item(string name)
+        {
+            return form.MainMenuStrip.Items[name];
+        }
+
+        int Record()
+        {
+            return (int)Field(form, "m_current_record");
+        }
+
+        string NavEnabled()
+        {
+            string enabled = "";
+            foreach (string name in new[] { "miFirst", "miPrevious", "miNext", "miLast" })
+            {
+                enabled += Item(name).Enabled ? "1" : "0";
+            }
+            return enabled;
+        }
+
+        [Fact]
+        public void LoginOkPreviewsTheFirstStudentAndEnablesTheMenus()
+        {
+            Start(true);
+            Assert.True(Item("miOpen").Enabled && Item("miGenerate").Enabled && Item("miStudentNameForm").Enabled);
+            Assert.True(form.Controls["panelMain"].Visible);
+            Assert.Equal(new Size(3509, 2508), ((PictureBox)Field(form, "pbCertificate")).Image.Size);
+            Assert.Equal(0, Record());
+        }
+
+        [Fact]
+        public void LoginCancelLeavesTheMenusDisabledAndThePanelHidden()
+        {
+            Start(false);
+            Assert.False(Item("miOpen").Enabled || Item("miGenerate").Enabled || Item("miStudentNameForm").Enabled);
+            Assert.False(form.Controls["panelMain"].Visible);
+        }
+
+        [Fact]
+        public void ReadsTheListSkippingBlankRowsTrimmingAndRewritingOnlyDdMmYyyyDates()
+        {
+            Start(true);
+            Assert.Equal(3, (int)Field(form, "numberOfRecords"));
+            Assert.Equal(new object[] { "陳大文", "Lee Siu Ming", "Cheung Ka Yan" }, ((ArrayList)Field(form, "studentName")).ToArray());
+            Assert.Equal(new object[] { "Ms Wong", "Mr Ho", "Ms Lam" }, ((ArrayList)Field(form, "teacherName")).ToArray());
+            Assert.Equal(new object[] { "Sunshine Primary School", "Harbour View College", "Hillside School" }, ((ArrayList)Field(form, "schoolName")).ToArray());
+            Assert.Equal(new object[] { "", "Secondary Section", "" }, ((ArrayList)Field(form, "schoolName2")).ToArray());
+            Assert.Equal(new object[] { "5 March 2024", "March 2024", "28 February 2024" }, ((ArrayList)Field(form, "issueDate")).ToArray());
+        }
+
+        [Fact]
+        public void NavigatesBetweenRecordsEnablingByPosition()
+        {
+            Start(true);
+            Assert.Equal("0011", NavEnabled());
+            Item("miNext").PerformClick();
+            Assert.Equal(1, Record());
+            Assert.Equal("1111", NavEnabled());
+            Item("miLast").PerformClick();
+            Assert.Equal(2, Record());
+            Assert.Equal("1100", NavEnabled());
+            Item("miPrevious").PerformClick();
+            Assert.Equal(1, Record());
+            Item("miFirst").PerformClick();
+            Assert.Equal(0, Record());
+        }
+
+        [Fact]
+        public void NextStopsOnTheLastRecordAndOneRecordDisablesAllNavigation()
+        {
+            Start(true);
+            Item("miLast").PerformClick();
+            // miOpen enables Next whatever the record.
+            Item("miNext").Enabled = true;
+            Item("miNext").PerformClick();
+            Assert.Equal(2, Record());
+
+            form.GetType().GetField("numberOfRecords", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, 1);
+            form.GetType().GetMethod("refreshNav", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+            Assert.Equal("0000", NavEnabled());
+        }
+    }
+}
