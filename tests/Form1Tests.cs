@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -34,6 +35,62 @@ namespace TELVILIO.Tests
         internal static object Field(object owner, string name)
         {
             return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Clicks the item while a timer answers each dialog it opens with OK: the print dialog
+        /// after setPrint has set its choices, a message box after its caption has been noted.
+        /// </summary>
+        internal static void ClickAnsweringDialogs(ToolStripItem item, Action setPrint, List<string> captions)
+        {
+            HashSet<Form> answered = new HashSet<Form>();
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form dialog in new List<Form>(Application.OpenForms.Cast<Form>()))
+                    {
+                        if (dialog.Modal && answered.Add(dialog))
+                        {
+                            if (dialog.Text == "Print")
+                            {
+                                setPrint();
+                            }
+                            else
+                            {
+                                captions.Add(dialog.Text);
+                            }
+                            dialog.DialogResult = DialogResult.OK;
+                        }
+                    }
+                };
+                timer.Start();
+                item.PerformClick();
+            }
+        }
+
+        /// <summary>
+        /// Prints through Print Certificate into a preview and gives the record of each page.
+        /// </summary>
+        List<int> Print(PrintRange range, int from, int to, List<string> captions)
+        {
+            PrintDocument document = (PrintDocument)Field(form, "PrintDocument1");
+            PrinterSettings settings = ((PrintDialog)Field(form, "pdPrint")).PrinterSettings;
+            List<int> printed = new List<int>();
+            // QueryPageSettings comes before each page's PrintPage, while m_current_page is its record.
+            QueryPageSettingsEventHandler record = (s, e) => printed.Add((int)Field(form, "m_current_page"));
+            document.PrintController = new PreviewPrintController();
+            document.QueryPageSettings += record;
+            settings.FromPage = 0;
+            settings.ToPage = 0;
+            ClickAnsweringDialogs(Item("miGenerate"), () =>
+            {
+                settings.PrintRange = range;
+                settings.FromPage = from;
+                settings.ToPage = to;
+            }, captions);
+            document.QueryPageSettings -= record;
+            return printed;
         }
 
         void Start(bool ok)
@@ -123,6 +180,34 @@ namespace TELVILIO.Tests
             form.GetType().GetField("numberOfRecords", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, 1);
             form.GetType().GetMethod("refreshNav", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
             Assert.Equal("0000", NavEnabled());
+        }
+    
+        [Fact]
+        public void PrintsEveryRecordWithAll()
+        {
+            Start(true);
+            Assert.Equal(new[] { 0, 1, 2 }, Print(PrintRange.AllPages, 0, 0, new List<string>()));
+        }
+
+        [Fact]
+        public void PrintsAValidRangeInOrderAndNothingOutOfRange()
+        {
+            Start(true);
+            List<string> captions = new List<string>();
+            Assert.Equal(new[] { 1, 2 }, Print(PrintRange.SomePages, 2, 3, captions));
+            Assert.Empty(captions);
+            Assert.Empty(Print(PrintRange.SomePages, 3, 2, captions));
+            Assert.Empty(Print(PrintRange.SomePages, 0, 2, captions));
+            Assert.Empty(Print(PrintRange.SomePages, 2, 4, captions));
+            Assert.Equal(new[] { "TELVILIO certficate", "TELVILIO certficate", "TELVILIO certficate" }, captions);
+        }
+
+        [Fact]
+        public void PrintsTheCurrentRecordForAnyOtherRange()
+        {
+            Start(true);
+            Item("miNext").PerformClick();
+            Assert.Equal(new[] { 1 }, Print(PrintRange.Selection, 0, 0, new List<string>()));
         }
     }
 }
