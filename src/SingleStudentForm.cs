@@ -31,6 +31,7 @@ namespace TELVILIO
                 {
                     pdPrint.PrinterSettings.DefaultPageSettings.Landscape = true;
                     PrintDocument1.PrinterSettings = this.pdPrint.PrinterSettings;
+                    PrintDocument1.DefaultPageSettings.Landscape = true;
                     PrintDocument1.Print();
                 }
                 catch (Exception ex)
