@@ -1,3 +1,5 @@
+extern alias app;
+
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -8,6 +10,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using app::TELVILIO;
+using app::TELVILIO.My;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -29,7 +33,7 @@ namespace TELVILIO.Tests
         public void Dispose()
         {
             form.Dispose();
-            My.MyProject.Forms.Login.Dispose();
+            MyProject.Forms.Login.Dispose();
         }
 
         internal static object Field(object owner, string name)
@@ -38,10 +42,10 @@ namespace TELVILIO.Tests
         }
 
         /// <summary>
-        /// Clicks the item while a timer answers each dialog it opens with OK: the print dialog
+        /// Clicks while a timer answers each dialog it opens with OK: the print dialog
         /// after setPrint has set its choices, a message box after its caption has been noted.
         /// </summary>
-        internal static void ClickAnsweringDialogs(ToolStripItem item, Action setPrint, List<string> captions)
+        internal static void ClickAnsweringDialogs(Action click, Action setPrint, List<string> captions)
         {
             HashSet<Form> answered = new HashSet<Form>();
             using (Timer timer = new Timer { Interval = 100 })
@@ -65,7 +69,7 @@ namespace TELVILIO.Tests
                     }
                 };
                 timer.Start();
-                item.PerformClick();
+                click();
             }
         }
 
@@ -83,7 +87,7 @@ namespace TELVILIO.Tests
             document.QueryPageSettings += record;
             settings.FromPage = 0;
             settings.ToPage = 0;
-            ClickAnsweringDialogs(Item("miGenerate"), () =>
+            ClickAnsweringDialogs(Item("miGenerate").PerformClick, () =>
             {
                 settings.PrintRange = range;
                 settings.FromPage = from;
@@ -95,7 +99,7 @@ namespace TELVILIO.Tests
 
         void Start(bool ok)
         {
-            Login login = My.MyProject.Forms.Login;
+            Login login = MyProject.Forms.Login;
             login.Shown += (s, e) => (ok ? login.AcceptButton : login.CancelButton).PerformClick();
             form.Show();
         }
@@ -208,6 +212,35 @@ namespace TELVILIO.Tests
             Start(true);
             Item("miNext").PerformClick();
             Assert.Equal(new[] { 1 }, Print(PrintRange.Selection, 0, 0, new List<string>()));
+        }
+    
+        [Fact]
+        public void OpenHandsTheListToXdgOpenAndEnablesNext()
+        {
+            string bin = Path.Combine(Path.GetTempPath(), "telvilio-xdg-open");
+            Directory.CreateDirectory(bin);
+            string opened = Path.Combine(bin, "opened");
+            File.Delete(opened);
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > \"$(dirname \"$0\")/opened\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                Start(true);
+                Item("miLast").PerformClick();
+                Item("miOpen").PerformClick();
+                Assert.True(Item("miNext").Enabled);
+                for (int i = 0; i < 100 && !File.Exists(opened); i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
+                Assert.Equal("input.xls\n", File.ReadAllText(opened));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
         }
     }
 }
