@@ -185,7 +185,7 @@ namespace TELVILIO.Tests
             form.GetType().GetMethod("refreshNav", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
             Assert.Equal("0000", NavEnabled());
         }
-    
+
         [Fact]
         public void PrintsEveryRecordWithAll()
         {
@@ -213,7 +213,7 @@ namespace TELVILIO.Tests
             Item("miNext").PerformClick();
             Assert.Equal(new[] { 1 }, Print(PrintRange.Selection, 0, 0, new List<string>()));
         }
-    
+
         [Fact]
         public void OpenHandsTheListToXdgOpenAndEnablesNext()
         {
