@@ -346,14 +346,14 @@ namespace TELVILIO
                 OleDbDataAdapter da = new OleDbDataAdapter("select * from [Sheet1$]", oConn);
                 DataSet ds = new DataSet();
                 da.Fill(ds);
-                numberOfRecords = ds.Tables[0].Rows.Count;
+                numberOfRecords = 0;
                 int cnt = 0;
                 this.studentName = new System.Collections.ArrayList();
                 this.teacherName = new System.Collections.ArrayList();
                 this.schoolName = new System.Collections.ArrayList();
                 this.schoolName2 = new System.Collections.ArrayList();
                 this.issueDate = new System.Collections.ArrayList();
-                int z = numberOfRecords;
+                int z = ds.Tables[0].Rows.Count;
                 for (int i = 0; i < z; i++)
                 {
                     // A row is kept if any of the five columns has a value, and skipped only when

@@ -172,6 +172,22 @@ namespace TELVILIO.Tests
         }
 
         [Fact]
+        public void ASheetOfFewerThanFiveColumnsShowsItsErrorAndNoRecord()
+        {
+            Start(true);
+            string dir = Path.Combine(Path.GetTempPath(), "telvilio-four-columns");
+            Directory.CreateDirectory(dir);
+            File.Copy("certificate.jpg", Path.Combine(dir, "certificate.jpg"), true);
+            File.Copy("four-columns.xls", Path.Combine(dir, "input.xls"), true);
+            Directory.SetCurrentDirectory(dir);
+            List<string> captions = new List<string>();
+            ClickAnsweringDialogs(Item("miNext").PerformClick, null, captions);
+            Assert.Equal(new[] { "Main" }, captions);
+            Assert.Equal(0, (int)Field(form, "numberOfRecords"));
+            Assert.Equal("0000", NavEnabled());
+        }
+
+        [Fact]
         public void NextStopsOnTheLastRecordAndOneRecordDisablesAllNavigation()
         {
             Start(true);
