@@ -447,6 +447,7 @@ namespace TELVILIO
             Size new_size = new Size(3509, 2508);
             System.Drawing.Image img = System.Drawing.Image.FromFile(fileName);
             System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(img, new_size);
+            img.Dispose();
             System.Drawing.Graphics g = Graphics.FromImage(bmp);
 
             // With no records, only the background is shown. Text is drawn only when there is at
@@ -525,11 +526,17 @@ namespace TELVILIO
                         g.DrawString(issueDate[m_current_record].ToString(), drawFont, Brushes.Black, ((float)(certificateWidth / 2.0) - 30f) - i.ToPointF().X / 2, (float)(certificateHeight * 0.744));
                     }
                 }
+                graph.Dispose();
             }
             refreshNav();
 
-
+            g.Dispose();
+            System.Drawing.Image previous = pbCertificate.Image;
             pbCertificate.Image = bmp;
+            if (previous != null)
+            {
+                previous.Dispose();
+            }
         }
 
         private void miStudentNameForm_Click(object sender, EventArgs e)

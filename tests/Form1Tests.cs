@@ -159,7 +159,10 @@ namespace TELVILIO.Tests
         {
             Start(true);
             Assert.Equal("0011", NavEnabled());
+            Image shown = ((PictureBox)Field(form, "pbCertificate")).Image;
             Item("miNext").PerformClick();
+            // The preview it replaces is released.
+            Assert.Throws<ArgumentException>(() => shown.Width);
             Assert.Equal(1, Record());
             Assert.Equal("1111", NavEnabled());
             Item("miLast").PerformClick();
