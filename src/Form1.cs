@@ -11,7 +11,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
-using System.Runtime.CompilerServices;
 
 namespace TELVILIO
 {
@@ -353,8 +352,7 @@ namespace TELVILIO
                 this.schoolName = new System.Collections.ArrayList();
                 this.schoolName2 = new System.Collections.ArrayList();
                 this.issueDate = new System.Collections.ArrayList();
-                int z = ds.Tables[0].Rows.Count;
-                for (int i = 0; i < z; i++)
+                for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
                     // A row is kept if any of the five columns has a value, and skipped only when
                     // all are empty. List indexes therefore count kept rows, not sheet rows.
@@ -363,15 +361,11 @@ namespace TELVILIO
                         // Columns are read by position: 0 student, 1 teacher, 2 school, 3 second
                         // school line, 4 date. HDR=YES makes the first sheet row the header, so it
                         // is never a record.
-                        string sName = (string)RuntimeHelpers.GetObjectValue(ds.Tables[0].Rows[i][0].ToString().Trim());
-                        this.studentName.Add((object)sName);
-                        string sTeacher = (string)RuntimeHelpers.GetObjectValue(ds.Tables[0].Rows[i][1].ToString().Trim());
-                        this.teacherName.Add((object)sTeacher);
-                        string sSchool = (string)RuntimeHelpers.GetObjectValue(ds.Tables[0].Rows[i][2].ToString().Trim());
-                        this.schoolName.Add((object)sSchool);
-                        string sSchool2 = (string)RuntimeHelpers.GetObjectValue(ds.Tables[0].Rows[i][3].ToString().Trim());
-                        this.schoolName2.Add((object)sSchool2);
-                        string sDate = (string)RuntimeHelpers.GetObjectValue(ds.Tables[0].Rows[i][4].ToString().Trim());
+                        this.studentName.Add(ds.Tables[0].Rows[i][0].ToString().Trim());
+                        this.teacherName.Add(ds.Tables[0].Rows[i][1].ToString().Trim());
+                        this.schoolName.Add(ds.Tables[0].Rows[i][2].ToString().Trim());
+                        this.schoolName2.Add(ds.Tables[0].Rows[i][3].ToString().Trim());
+                        string sDate = ds.Tables[0].Rows[i][4].ToString().Trim();
 
                         //convert to long date
                         System.DateTime date;
@@ -379,12 +373,9 @@ namespace TELVILIO
                         // culture (LCID 1033). Example: "05/03/2024" becomes "5 March 2024". Any
                         // other text is kept as read.
                         if (System.DateTime.TryParseExact(sDate, "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.None, out date))
-                
-                        sDate = date.ToString("d MMMM yyyy", new System.Globalization.CultureInfo(1033));
+                            sDate = date.ToString("d MMMM yyyy", new System.Globalization.CultureInfo(1033));
 
-
-
-                        this.issueDate.Add((object)sDate);
+                        this.issueDate.Add(sDate);
                         cnt++;
                     }
                 }
