@@ -195,12 +195,9 @@ namespace TELVILIO
 
         private void miOpen_Click(object sender, EventArgs e)
         {
-            string source;
-            source = "input.xls";
-
             // Dir returns an empty string when the file is missing. Otherwise the file opens in
             // whatever application the shell associates with it.
-            if (FileSystem.Dir(source, FileAttribute.Normal) != "")
+            if (FileSystem.Dir("input.xls", FileAttribute.Normal) != "")
             {
                 System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo();
                 psi.UseShellExecute = true;
@@ -231,11 +228,10 @@ namespace TELVILIO
 
         void printCert(System.Object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            float w = e.PageSettings.PaperSize.Width;
             // Fonts scale with the paper width, which PaperSize gives in hundredths of an inch,
             // relative to 827. Example: a width of 1169 gives a ratio of about 1.41, so the name
             // font becomes 28.5 * 1.41 ≈ 40.3 pt.
-            float ratio = w / 827f;
+            float ratio = e.PageSettings.PaperSize.Width / 827f;
             // The background is stretched to fill the drawable area without keeping its aspect
             // ratio. The text positions below come from PaperSize instead.
             e.Graphics.DrawImage(certificate, e.Graphics.VisibleClipBounds);
@@ -588,14 +584,13 @@ namespace TELVILIO
         //取得字串所轉成byte的總數(中文字轉成byte會是兩個byte)
         int getLength(string tString)
         {
-            string str = tString;
             int strLen = 0;
 
             // 則以迴圈來逐字元進行討論
-            for (int i = 0; i < str.Length; i++)
+            for (int i = 0; i < tString.Length; i++)
             {
                 // 因為是逐字分開放進strTemp內, 所以字串的長度會是1
-                string strTemp = str.Substring(i, 1);
+                string strTemp = tString.Substring(i, 1);
                 // 繼續轉換成byte的型別來判定是否為雙字元
                 int intLen = Encoding.Default.GetByteCount(strTemp);
                 // 最後再累加總長度
