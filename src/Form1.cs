@@ -271,13 +271,13 @@ namespace TELVILIO
                     }
                     if ((teacherName[m_current_page] != DBNull.Value))
                     {
-                        Font drawFont = new Font("新細明體", (float)(17 * ratio));
+                        Font drawFont = new Font("新細明體", (float)(normalFontSize * ratio));
                         size = e.Graphics.MeasureString(teacherName[m_current_page].ToString(), drawFont);
                         e.Graphics.DrawString(teacherName[m_current_page].ToString(), drawFont, Brushes.Black, ((float)(e.PageSettings.PaperSize.Width / 1.4) - 30) - size.ToPointF().X / 2, (float)(e.PageSettings.PaperSize.Height * 0.495));
                     }
                     if ((issueDate[m_current_page] != DBNull.Value))
                     {
-                        Font drawFont = new Font("新細明體", (float)(17 * ratio));
+                        Font drawFont = new Font("新細明體", (float)(normalFontSize * ratio));
                         size = e.Graphics.MeasureString(issueDate[m_current_page].ToString(), drawFont);
                         e.Graphics.DrawString(issueDate[m_current_page].ToString(), drawFont, Brushes.Black, ((float)(e.PageSettings.PaperSize.Width / 1.4) - 30) - size.ToPointF().X / 2, (float)(e.PageSettings.PaperSize.Height * 0.525));
                     }
@@ -298,13 +298,13 @@ namespace TELVILIO
                     }
                     if ((teacherName[m_current_page] != DBNull.Value))
                     {
-                        Font drawFont = new Font("新細明體", (float)(17 * ratio));
+                        Font drawFont = new Font("新細明體", (float)(normalFontSize * ratio));
                         size = e.Graphics.MeasureString(teacherName[m_current_page].ToString(), drawFont);
                         e.Graphics.DrawString(teacherName[m_current_page].ToString(), drawFont, Brushes.Black, ((float)(e.PageSettings.PaperSize.Width / 1.4) - 30) - size.ToPointF().X / 2, (float)(e.PageSettings.PaperSize.Height * 0.465));
                     }
                     if ((issueDate[m_current_page] != DBNull.Value))
                     {
-                        Font drawFont = new Font("新細明體", (float)(17 * ratio));
+                        Font drawFont = new Font("新細明體", (float)(normalFontSize * ratio));
                         size = e.Graphics.MeasureString(issueDate[m_current_page].ToString(), drawFont);
                         e.Graphics.DrawString(issueDate[m_current_page].ToString(), drawFont, Brushes.Black, ((float)(e.PageSettings.PaperSize.Width / 1.4) - 30) - size.ToPointF().X / 2, (float)(e.PageSettings.PaperSize.Height * 0.525));
                     }
