@@ -445,7 +445,7 @@ namespace TELVILIO
                 // the bitmap.
                 System.Drawing.Graphics graph = this.CreateGraphics();
 
-                SizeF i;
+                SizeF size;
                 bool isFullWidthName = false;
                 if (schoolName2[m_current_record] != DBNull.Value && (string)schoolName2[m_current_record] != string.Empty)
                 {
@@ -457,32 +457,32 @@ namespace TELVILIO
                     {
 
                         Font drawFont = new Font("新細明體", 85.5F);
-                        i = graph.MeasureString(studentName[m_current_record].ToString(), drawFont);
-                        g.DrawString(studentName[m_current_record].ToString(), drawFont, Brushes.Black, ((float)(certificateWidth / 2.0) - 30) - i.ToPointF().X / 2, (float)(certificateHeight * 0.343));
+                        size = graph.MeasureString(studentName[m_current_record].ToString(), drawFont);
+                        g.DrawString(studentName[m_current_record].ToString(), drawFont, Brushes.Black, ((float)(certificateWidth / 2.0) - 30) - size.ToPointF().X / 2, (float)(certificateHeight * 0.343));
                     }
                     if ((schoolName[m_current_record] != DBNull.Value))
                     {
                         Font drawFont = new Font("新細明體", 55.5F);
-                        i = graph.MeasureString(schoolName[m_current_record].ToString(), drawFont);
-                        g.DrawString(schoolName[m_current_record].ToString(), drawFont, Brushes.Black, ((float)(certificateWidth / 2.0) - 30) - i.ToPointF().X / 2, (float)(certificateHeight * 0.633));
+                        size = graph.MeasureString(schoolName[m_current_record].ToString(), drawFont);
+                        g.DrawString(schoolName[m_current_record].ToString(), drawFont, Brushes.Black, ((float)(certificateWidth / 2.0) - 30) - size.ToPointF().X / 2, (float)(certificateHeight * 0.633));
                     }
                     if ((schoolName2[m_current_record] != DBNull.Value))
                     {
                         Font drawFont = new Font("新細明體", 55.5F);
-                        i = graph.MeasureString(schoolName2[m_current_record].ToString(), drawFont);
-                        g.DrawString(schoolName2[m_current_record].ToString(), drawFont, Brushes.Black, ((float)(certificateWidth / 2.0) - 30) - i.ToPointF().X / 2, (float)(certificateHeight * 0.675));
+                        size = graph.MeasureString(schoolName2[m_current_record].ToString(), drawFont);
+                        g.DrawString(schoolName2[m_current_record].ToString(), drawFont, Brushes.Black, ((float)(certificateWidth / 2.0) - 30) - size.ToPointF().X / 2, (float)(certificateHeight * 0.675));
                     }
                     if ((teacherName[m_current_record] != DBNull.Value))
                     {
                         Font drawFont = new Font("新細明體", 52.5F);
-                        i = graph.MeasureString(teacherName[m_current_record].ToString(), drawFont);
-                        g.DrawString(teacherName[m_current_record].ToString(), drawFont, Brushes.Black, ((float)(certificateWidth / 2.0) - 30) - i.ToPointF().X / 2, (float)(certificateHeight * 0.724));
+                        size = graph.MeasureString(teacherName[m_current_record].ToString(), drawFont);
+                        g.DrawString(teacherName[m_current_record].ToString(), drawFont, Brushes.Black, ((float)(certificateWidth / 2.0) - 30) - size.ToPointF().X / 2, (float)(certificateHeight * 0.724));
                     }
                     if ((issueDate[m_current_record] != DBNull.Value))
                     {
                         Font drawFont = new Font("新細明體", 52.5F);
-                        i = graph.MeasureString(issueDate[m_current_record].ToString(), drawFont);
-                        g.DrawString(issueDate[m_current_record].ToString(), drawFont, Brushes.Black, ((float)(certificateWidth / 2.0) - 30f) - i.ToPointF().X / 2, (float)(certificateHeight * 0.782));
+                        size = graph.MeasureString(issueDate[m_current_record].ToString(), drawFont);
+                        g.DrawString(issueDate[m_current_record].ToString(), drawFont, Brushes.Black, ((float)(certificateWidth / 2.0) - 30f) - size.ToPointF().X / 2, (float)(certificateHeight * 0.782));
                     }
                 }
                 else
@@ -490,27 +490,27 @@ namespace TELVILIO
                     if ((studentName[m_current_record] != DBNull.Value))
                     {
                         Font drawFont = new Font("新細明體", 85.5F);
-                        i = graph.MeasureString(studentName[m_current_record].ToString(), drawFont);
+                        size = graph.MeasureString(studentName[m_current_record].ToString(), drawFont);
                         // In this layout only the student name is offset by 35 instead of 30.
-                        g.DrawString(studentName[m_current_record].ToString(), drawFont, Brushes.Black, ((float)(certificateWidth / 2.0) - 35) - i.ToPointF().X / 2, (float)(certificateHeight * 0.343));
+                        g.DrawString(studentName[m_current_record].ToString(), drawFont, Brushes.Black, ((float)(certificateWidth / 2.0) - 35) - size.ToPointF().X / 2, (float)(certificateHeight * 0.343));
                     }
                     if ((schoolName[m_current_record] != DBNull.Value))
                     {
                         Font drawFont = new Font("新細明體", 55.5F);
-                        i = graph.MeasureString(schoolName[m_current_record].ToString(), drawFont);
-                        g.DrawString(schoolName[m_current_record].ToString(), drawFont, Brushes.Black, ((float)(certificateWidth / 2.0) - 30) - i.ToPointF().X / 2, (float)(certificateHeight * 0.633));
+                        size = graph.MeasureString(schoolName[m_current_record].ToString(), drawFont);
+                        g.DrawString(schoolName[m_current_record].ToString(), drawFont, Brushes.Black, ((float)(certificateWidth / 2.0) - 30) - size.ToPointF().X / 2, (float)(certificateHeight * 0.633));
                     }
                     if ((teacherName[m_current_record] != DBNull.Value))
                     {
                         Font drawFont = new Font("新細明體", 52.5F);
-                        i = graph.MeasureString(teacherName[m_current_record].ToString(), drawFont);
-                        g.DrawString(teacherName[m_current_record].ToString(), drawFont, Brushes.Black, ((float)(certificateWidth / 2.0) - 30) - i.ToPointF().X / 2, (float)(certificateHeight * 0.675));
+                        size = graph.MeasureString(teacherName[m_current_record].ToString(), drawFont);
+                        g.DrawString(teacherName[m_current_record].ToString(), drawFont, Brushes.Black, ((float)(certificateWidth / 2.0) - 30) - size.ToPointF().X / 2, (float)(certificateHeight * 0.675));
                     }
                     if ((issueDate[m_current_record] != DBNull.Value))
                     {
                         Font drawFont = new Font("新細明體", 52.5F);
-                        i = graph.MeasureString(issueDate[m_current_record].ToString(), drawFont);
-                        g.DrawString(issueDate[m_current_record].ToString(), drawFont, Brushes.Black, ((float)(certificateWidth / 2.0) - 30f) - i.ToPointF().X / 2, (float)(certificateHeight * 0.744));
+                        size = graph.MeasureString(issueDate[m_current_record].ToString(), drawFont);
+                        g.DrawString(issueDate[m_current_record].ToString(), drawFont, Brushes.Black, ((float)(certificateWidth / 2.0) - 30f) - size.ToPointF().X / 2, (float)(certificateHeight * 0.744));
                     }
                 }
                 graph.Dispose();
