@@ -239,15 +239,15 @@ namespace TELVILIO
             if (this.studentName.Count > m_current_page)
             {
                 SizeF size;
-                bool isFullWidthName = false;
+                bool hasSchoolName2 = false;
                 // A non-empty second school line switches to the layout where teacher and date
                 // each move down one slot (0.465 to 0.495, and so on). The cast holds because
                 // readExcelData only ever stores trimmed strings.
                 if (schoolName2[m_current_page] != DBNull.Value && (string)schoolName2[m_current_page] != string.Empty)
                 {
-                    isFullWidthName = true;
+                    hasSchoolName2 = true;
                 }
-                if (isFullWidthName)
+                if (hasSchoolName2)
                 {
                     if ((studentName[m_current_page] != DBNull.Value))
                     {
@@ -446,12 +446,12 @@ namespace TELVILIO
                 System.Drawing.Graphics graph = this.CreateGraphics();
 
                 SizeF size;
-                bool isFullWidthName = false;
+                bool hasSchoolName2 = false;
                 if (schoolName2[m_current_record] != DBNull.Value && (string)schoolName2[m_current_record] != string.Empty)
                 {
-                    isFullWidthName = true;
+                    hasSchoolName2 = true;
                 }
-                if (isFullWidthName)
+                if (hasSchoolName2)
                 {
                     if ((studentName[m_current_record] != DBNull.Value))
                     {
